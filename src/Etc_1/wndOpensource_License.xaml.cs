@@ -1,0 +1,23 @@
+using System.Windows;
+
+namespace MediaTag.Etc_1
+{
+    /// <summary>
+    /// wndOpensource_License.xaml에 대한 상호 작용 논리
+    /// </summary>
+    public partial class wndOpensource_License : Window
+    {
+        public wndOpensource_License()
+        {
+            InitializeComponent();
+        }
+
+        private void btClose_Click(object o, RoutedEventArgs s)
+        {
+            // Setting DialogResult already closes a window shown with ShowDialog; Close then
+            // finishes the same close.
+            this.DialogResult = true;
+            this.Close();
+        }
+    }
+}

@@ -1,0 +1,257 @@
+using Microsoft.Win32;
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Ribbon;
+using System.Windows.Forms;
+using MediaTag.Etc_1;
+using DataFormats = System.Windows.Forms.DataFormats;
+using MessageBox = System.Windows.MessageBox;
+using OpenFileDialog = Microsoft.Win32.OpenFileDialog;
+
+namespace MediaTag
+{
+    /// <summary>
+    /// MainWindow.xaml에 대한 상호 작용 논리
+    /// </summary>
+    public partial class MainWindow : Window
+    {
+        
+        
+        /// <summary>
+        /// The three lists are parallel: entry i in each describes the same file, and the list box
+        /// shows FileOnly_List in the same order, so every add or remove must touch all three
+        /// together.
+        /// </summary>
+        private List<string> FullPath_List = new List<string>();
+        private List<string> FileOnly_List = new List<string>();
+        private List<string> FileOnly_List_WithoutExt = new List<string>();
+
+        private string SavingFolder;
+        /// <summary>
+        /// Mirrors the list box selection; -1 means nothing is selected and makes single delete do
+        /// nothing.
+        /// </summary>
+        private int Index_List = -1;
+
+        /// <summary>
+        /// Read by wndProgress through the window reference passed to it, so these flags must be
+        /// set before the progress window opens.
+        /// </summary>
+        public bool _Is_Add_Duration;
+        public bool _Is_Change_TitleToAlbum;
+
+        #region dialog값
+
+        private OpenFileDialog openDig = new OpenFileDialog();
+        private FolderBrowserDialog folderDig_AddFIle = new FolderBrowserDialog();
+        private FolderBrowserDialog folderDig_Saving = new FolderBrowserDialog();
+
+        #endregion
+
+        public MainWindow()
+        {
+            InitializeComponent();
+        }
+
+        private void BtAddFile_OpenLoaded(object o, RoutedEventArgs s)
+        {
+            // Set on Loaded rather than per click so one dialog instance keeps multiselect for
+            // every add.
+            openDig.Multiselect = true;
+        }
+
+        private void btAddFile_Click(object o, RoutedEventArgs s)
+        {
+            if (openDig.ShowDialog().Value)
+            {
+                for (int i = 0; i < openDig.FileNames.Length; i++)
+                {
+                    // Paths are appended as given; adding the same file twice gives two entries.
+                    GetFileName(openDig.FileNames[i]);
+                    RefreshFileList();
+                }
+            }
+        }
+
+        private void btAddFolder_Click(object o, RoutedEventArgs s)
+        {
+            if (folderDig_AddFIle.ShowDialog() != System.Windows.Forms.DialogResult.OK) return;
+
+            // Only files directly in the chosen folder are added, not subfolders, and no filter is
+            // applied by type.
+            String[] StArr = Directory.GetFiles(folderDig_AddFIle.SelectedPath);
+
+            for (int i = 0; i < StArr.Length; i++)
+            {
+                GetFileName(StArr[i]);
+                RefreshFileList();
+            }
+        }
+
+        private void btDeleteSelected_OneRecord(object o, RoutedEventArgs s)
+        {
+            if (lbFile_List.Items.Count <= 0)
+                return;
+
+            // Guards against a stale or cleared selection; refreshing the list box resets its
+            // selection, which sets this back to -1 through SelectionChanged.
+            if (Index_List < 0)
+                return;
+
+            // Same index in all three lists keeps them aligned with each other and with the list
+            // box.
+            FullPath_List.RemoveAt(Index_List);
+            FileOnly_List.RemoveAt(Index_List);
+            FileOnly_List_WithoutExt.RemoveAt(Index_List);
+
+            RefreshFileList();
+        }
+
+        private void Btndelete_All_Click(object o, RoutedEventArgs s)
+        {
+            FullPath_List.Clear();
+            FileOnly_List.Clear();
+            FileOnly_List_WithoutExt.Clear();
+
+            RefreshFileList();
+        }
+
+        private void btExecuteModify_Click(object o, RoutedEventArgs s)
+        {
+            // Checks the text box, but the job uses SavingFolder, which is only set from the
+            // folder dialog.
+            if (txtSavingPath.Text == "")
+            {
+                MessageBox.Show("저장 경로를 선택하여 주십시오");
+                return;
+            }
+
+            if (lbFile_List.Items.Count <= 0)
+            {
+                MessageBox.Show("수정할 파일을 하나라도 추가하여 주십시오.");
+                return;
+            }
+
+            //창을 띄워준다.
+            wndProgress wnd = new wndProgress(FullPath_List, FileOnly_List, FileOnly_List_WithoutExt, SavingFolder, this);
+            // ShowDialog blocks until the progress window closes, so the folder is opened only
+            // after processing ends.
+            wnd.ShowDialog();
+
+
+            // The trailing backslash makes the shell open the path as a folder.
+            System.Diagnostics.Process.Start(SavingFolder + @"\");
+        }
+
+        private void btExit_Click(object o, RoutedEventArgs s)
+        {
+            System.Windows.Application.Current.Shutdown();
+        }
+
+        private void btHowToUse_Click(object o, RoutedEventArgs s)
+        {
+            Process.Start(@"https://blog.example/entry/MediaTag-%ED%99%9C%EC%9A%A9%ED%95%98%EA%B8%B0");
+        }
+
+        private void btMyBlog_Click(object o, RoutedEventArgs s)
+        {
+            Process.Start(@"https://blog.example/");
+        }
+
+        private void btProgram_Info_Click(object s, RoutedEventArgs o)
+        {
+            wndProgram_Info wndInfo = new wndProgram_Info();
+            wndInfo.ShowDialog();
+        }
+
+        private void Btnset_save_folder_Click(object o, RoutedEventArgs s)
+        {
+            if (folderDig_Saving.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            {
+                SavingFolder = folderDig_Saving.SelectedPath;
+                txtSavingPath.Text = folderDig_Saving.SelectedPath;
+            }
+        }
+
+        private void lbFile_list_SelectionChanged(object o, SelectionChangedEventArgs s)
+        {
+            Index_List = lbFile_List.SelectedIndex;
+        }
+
+        private void lbFile_list_DragEnter(object o, System.Windows.DragEventArgs s)
+        {
+            if (s.Data.GetDataPresent(DataFormats.FileDrop))
+            {
+                s.Effects = System.Windows.DragDropEffects.Copy;
+                s.Handled = true;
+            }
+        }
+
+        private void lbFile_list_Drop(object o, System.Windows.DragEventArgs s)
+        {
+            if (s.Data.GetDataPresent(DataFormats.FileDrop))
+            {
+                String[] files;
+
+                // FileDrop data is an array of full paths; dropped folders arrive as paths too and
+                // are added as entries themselves.
+                files = (String[])s.Data.GetData(DataFormats.FileDrop);
+
+                for (int i = 0; i < files.Length; i++)
+                {
+                    GetFileName(files[i]);
+                    RefreshFileList();
+                }
+            }
+        }
+        
+        private void chkAdd_Duration_Checked(object o, RoutedEventArgs s)
+        {
+            _Is_Add_Duration = true;
+            tbExample.Text = @"예 :  [ 0204 동요  (100분) ]  Level 1 - 2-1  오리엄마 생일  (Bb)";
+        }
+
+        private void chkAdd_Duration_Unchecked(object o, RoutedEventArgs s)
+        {
+            _Is_Add_Duration = false;
+            tbExample.Text = @"예 :  Level 1 - 2-1  오리엄마 생일  (Bb)";
+        }
+
+        private void chkAdd_Title_To_Album_Checked(object o, RoutedEventArgs s)
+        {
+            _Is_Change_TitleToAlbum = true;
+        }
+
+        private void chkAdd_Title_To_Album_Unchecked(object o, RoutedEventArgs s)
+        {
+            _Is_Change_TitleToAlbum = false;
+        }
+
+        /// <summary>
+        /// Adds one path to all three parallel lists; the name is kept for the event handlers that
+        /// call it.
+        /// </summary>
+        private void GetFileName(string file_dir)
+        {
+            FullPath_List.Add(file_dir);
+            FileOnly_List.Add(Path.GetFileName(file_dir));
+            FileOnly_List_WithoutExt.Add(Path.GetFileNameWithoutExtension(file_dir));
+        }
+
+        private void RefreshFileList()
+        {
+            // Rebuilds the whole list from FileOnly_List so the displayed order always matches the
+            // index used for deletion.
+            lbFile_List.Items.Clear();
+            for (int i = 0; i < FileOnly_List.Count; i++)
+            {
+                lbFile_List.Items.Add(FileOnly_List[i]);
+            }
+        }
+    }
+
+}
