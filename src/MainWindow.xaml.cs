@@ -122,8 +122,6 @@ namespace MediaTag
 
         private void btExecuteModify_Click(object o, RoutedEventArgs s)
         {
-            // Checks the text box, but the job uses SavingFolder, which is only set from the
-            // folder dialog.
             if (txtSavingPath.Text == "")
             {
                 MessageBox.Show("저장 경로를 선택하여 주십시오");
@@ -135,6 +133,8 @@ namespace MediaTag
                 MessageBox.Show("수정할 파일을 하나라도 추가하여 주십시오.");
                 return;
             }
+
+            SavingFolder = txtSavingPath.Text;
 
             //창을 띄워준다.
             wndProgress wnd = new wndProgress(FullPath_List, FileOnly_List, FileOnly_List_WithoutExt, SavingFolder, this);
