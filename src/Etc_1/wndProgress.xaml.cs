@@ -60,10 +60,11 @@ namespace MediaTag.Etc_1 {
             {
                 try
                 {
-                    // A missing source is skipped without being recorded in
-                    // _NotRename_Path_Filename and without advancing the bar.
+                    // A missing source, or a dropped folder, is recorded in _NotRename_Path_Filename
+                    // and skipped without advancing the bar.
                     if (!System.IO.File.Exists(_path_filename_list[i]))
                     {
+                        _NotRename_Path_Filename.Add(_path_filename_list[i]);
                         continue;
                     }
                     // The overwrite flag means an existing destination file with the same name is
@@ -113,6 +114,11 @@ namespace MediaTag.Etc_1 {
             progressBar1.Value = _path_filename_list.Count;
             txbStatus.Text = "완료";
             btClose.IsEnabled = true;
+
+            if (_NotRename_Path_Filename.Count > 0)
+            {
+                MessageBox.Show(this, "다음 파일은 수정하지 못했습니다.\n" + string.Join("\n", _NotRename_Path_Filename));
+            }
         }
 
         private void btClose_Click(object sender, RoutedEventArgs e) {
