@@ -57,14 +57,14 @@ namespace MediaTag
             InitializeComponent();
         }
 
-        private void BtAddFile_OpenLoaded(object o, RoutedEventArgs s)
+        private void BtAddFile_OpenLoaded(object sender, RoutedEventArgs e)
         {
             // Set on Loaded rather than per click so one dialog instance keeps multiselect for
             // every add.
             openDig.Multiselect = true;
         }
 
-        private void btAddFile_Click(object o, RoutedEventArgs s)
+        private void btAddFile_Click(object sender, RoutedEventArgs e)
         {
             if (openDig.ShowDialog().Value)
             {
@@ -77,7 +77,7 @@ namespace MediaTag
             }
         }
 
-        private void btAddFolder_Click(object o, RoutedEventArgs s)
+        private void btAddFolder_Click(object sender, RoutedEventArgs e)
         {
             if (folderDig_AddFIle.ShowDialog() != System.Windows.Forms.DialogResult.OK) return;
 
@@ -92,7 +92,7 @@ namespace MediaTag
             }
         }
 
-        private void btDeleteSelected_OneRecord(object o, RoutedEventArgs s)
+        private void btDeleteSelected_OneRecord(object sender, RoutedEventArgs e)
         {
             if (lbFile_List.Items.Count <= 0)
                 return;
@@ -111,7 +111,7 @@ namespace MediaTag
             RefreshFileList();
         }
 
-        private void Btndelete_All_Click(object o, RoutedEventArgs s)
+        private void Btndelete_All_Click(object sender, RoutedEventArgs e)
         {
             FullPath_List.Clear();
             FileOnly_List.Clear();
@@ -120,7 +120,7 @@ namespace MediaTag
             RefreshFileList();
         }
 
-        private void btExecuteModify_Click(object o, RoutedEventArgs s)
+        private void btExecuteModify_Click(object sender, RoutedEventArgs e)
         {
             if (txtSavingPath.Text == "")
             {
@@ -147,28 +147,28 @@ namespace MediaTag
             System.Diagnostics.Process.Start(SavingFolder + @"\");
         }
 
-        private void btExit_Click(object o, RoutedEventArgs s)
+        private void btExit_Click(object sender, RoutedEventArgs e)
         {
             System.Windows.Application.Current.Shutdown();
         }
 
-        private void btHowToUse_Click(object o, RoutedEventArgs s)
+        private void btHowToUse_Click(object sender, RoutedEventArgs e)
         {
             Process.Start(@"https://blog.example/entry/MediaTag-%ED%99%9C%EC%9A%A9%ED%95%98%EA%B8%B0");
         }
 
-        private void btMyBlog_Click(object o, RoutedEventArgs s)
+        private void btMyBlog_Click(object sender, RoutedEventArgs e)
         {
             Process.Start(@"https://blog.example/");
         }
 
-        private void btProgram_Info_Click(object s, RoutedEventArgs o)
+        private void btProgram_Info_Click(object sender, RoutedEventArgs e)
         {
             wndProgram_Info wndInfo = new wndProgram_Info();
             wndInfo.ShowDialog();
         }
 
-        private void Btnset_save_folder_Click(object o, RoutedEventArgs s)
+        private void Btnset_save_folder_Click(object sender, RoutedEventArgs e)
         {
             if (folderDig_Saving.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
@@ -177,29 +177,29 @@ namespace MediaTag
             }
         }
 
-        private void lbFile_list_SelectionChanged(object o, SelectionChangedEventArgs s)
+        private void lbFile_list_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             Index_List = lbFile_List.SelectedIndex;
         }
 
-        private void lbFile_list_DragEnter(object o, System.Windows.DragEventArgs s)
+        private void lbFile_list_DragEnter(object sender, System.Windows.DragEventArgs e)
         {
-            if (s.Data.GetDataPresent(DataFormats.FileDrop))
+            if (e.Data.GetDataPresent(DataFormats.FileDrop))
             {
-                s.Effects = System.Windows.DragDropEffects.Copy;
-                s.Handled = true;
+                e.Effects = System.Windows.DragDropEffects.Copy;
+                e.Handled = true;
             }
         }
 
-        private void lbFile_list_Drop(object o, System.Windows.DragEventArgs s)
+        private void lbFile_list_Drop(object sender, System.Windows.DragEventArgs e)
         {
-            if (s.Data.GetDataPresent(DataFormats.FileDrop))
+            if (e.Data.GetDataPresent(DataFormats.FileDrop))
             {
                 String[] files;
 
                 // FileDrop data is an array of full paths; dropped folders arrive as paths too and
                 // are added as entries themselves.
-                files = (String[])s.Data.GetData(DataFormats.FileDrop);
+                files = (String[])e.Data.GetData(DataFormats.FileDrop);
 
                 for (int i = 0; i < files.Length; i++)
                 {
@@ -209,24 +209,24 @@ namespace MediaTag
             }
         }
         
-        private void chkAdd_Duration_Checked(object o, RoutedEventArgs s)
+        private void chkAdd_Duration_Checked(object sender, RoutedEventArgs e)
         {
             _Is_Add_Duration = true;
             tbExample.Text = @"예 :  [ 0204 동요  (100분) ]  Level 1 - 2-1  오리엄마 생일  (Bb)";
         }
 
-        private void chkAdd_Duration_Unchecked(object o, RoutedEventArgs s)
+        private void chkAdd_Duration_Unchecked(object sender, RoutedEventArgs e)
         {
             _Is_Add_Duration = false;
             tbExample.Text = @"예 :  Level 1 - 2-1  오리엄마 생일  (Bb)";
         }
 
-        private void chkAdd_Title_To_Album_Checked(object o, RoutedEventArgs s)
+        private void chkAdd_Title_To_Album_Checked(object sender, RoutedEventArgs e)
         {
             _Is_Change_TitleToAlbum = true;
         }
 
-        private void chkAdd_Title_To_Album_Unchecked(object o, RoutedEventArgs s)
+        private void chkAdd_Title_To_Album_Unchecked(object sender, RoutedEventArgs e)
         {
             _Is_Change_TitleToAlbum = false;
         }

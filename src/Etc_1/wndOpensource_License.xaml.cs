@@ -12,7 +12,7 @@ namespace MediaTag.Etc_1
             InitializeComponent();
         }
 
-        private void btClose_Click(object o, RoutedEventArgs s)
+        private void btClose_Click(object sender, RoutedEventArgs e)
         {
             // Setting DialogResult already closes a window shown with ShowDialog; Close then
             // finishes the same close.

@@ -12,13 +12,13 @@ namespace MediaTag.Etc_1
             InitializeComponent();
         }
 
-        private void btClose_Click(object o, RoutedEventArgs s)
+        private void btClose_Click(object sender, RoutedEventArgs e)
         {
             // No DialogResult is set, so ShowDialog returns false to the caller.
             this.Close();
         }
 
-        private void btOpensource_License_Click(object o, RoutedEventArgs s)
+        private void btOpensource_License_Click(object sender, RoutedEventArgs e)
         {
             // Opened modally with no owner set, so CenterOwner has no owner to center on.
             wndOpensource_License win = new wndOpensource_License();
