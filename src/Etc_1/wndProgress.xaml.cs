@@ -123,9 +123,7 @@ namespace MediaTag.Etc_1 {
 
         private void btClose_Click(object sender, RoutedEventArgs e) {
             this.DialogResult = true;
-            if(this != null) {
-                this.Close();
-            }
+            this.Close();
         }
     }
 }
