@@ -71,7 +71,7 @@ namespace MediaTag
                 for (int i = 0; i < openDig.FileNames.Length; i++)
                 {
                     // Paths are appended as given; adding the same file twice gives two entries.
-                    GetFileName(openDig.FileNames[i]);
+                    AddFile(openDig.FileNames[i]);
                     RefreshFileList();
                 }
             }
@@ -83,11 +83,11 @@ namespace MediaTag
 
             // Only files directly in the chosen folder are added, not subfolders, and no filter is
             // applied by type.
-            String[] StArr = Directory.GetFiles(folderDig_AddFIle.SelectedPath);
+            String[] files = Directory.GetFiles(folderDig_AddFIle.SelectedPath);
 
-            for (int i = 0; i < StArr.Length; i++)
+            for (int i = 0; i < files.Length; i++)
             {
-                GetFileName(StArr[i]);
+                AddFile(files[i]);
                 RefreshFileList();
             }
         }
@@ -203,7 +203,7 @@ namespace MediaTag
 
                 for (int i = 0; i < files.Length; i++)
                 {
-                    GetFileName(files[i]);
+                    AddFile(files[i]);
                     RefreshFileList();
                 }
             }
@@ -232,14 +232,13 @@ namespace MediaTag
         }
 
         /// <summary>
-        /// Adds one path to all three parallel lists; the name is kept for the event handlers that
-        /// call it.
+        /// Adds one path to all three parallel lists.
         /// </summary>
-        private void GetFileName(string file_dir)
+        private void AddFile(string path_filename)
         {
-            FullPath_List.Add(file_dir);
-            FileOnly_List.Add(Path.GetFileName(file_dir));
-            FileOnly_List_WithoutExt.Add(Path.GetFileNameWithoutExtension(file_dir));
+            FullPath_List.Add(path_filename);
+            FileOnly_List.Add(Path.GetFileName(path_filename));
+            FileOnly_List_WithoutExt.Add(Path.GetFileNameWithoutExtension(path_filename));
         }
 
         private void RefreshFileList()
