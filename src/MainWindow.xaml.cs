@@ -47,7 +47,7 @@ namespace MediaTag
         #region dialog값
 
         private OpenFileDialog openDig = new OpenFileDialog();
-        private FolderBrowserDialog folderDig_AddFIle = new FolderBrowserDialog();
+        private FolderBrowserDialog folderDig_AddFolder = new FolderBrowserDialog();
         private FolderBrowserDialog folderDig_Saving = new FolderBrowserDialog();
 
         #endregion
@@ -79,11 +79,11 @@ namespace MediaTag
 
         private void btAddFolder_Click(object sender, RoutedEventArgs e)
         {
-            if (folderDig_AddFIle.ShowDialog() != System.Windows.Forms.DialogResult.OK) return;
+            if (folderDig_AddFolder.ShowDialog() != System.Windows.Forms.DialogResult.OK) return;
 
             // Only files directly in the chosen folder are added, not subfolders, and no filter is
             // applied by type.
-            String[] files = Directory.GetFiles(folderDig_AddFIle.SelectedPath);
+            String[] files = Directory.GetFiles(folderDig_AddFolder.SelectedPath);
 
             for (int i = 0; i < files.Length; i++)
             {
