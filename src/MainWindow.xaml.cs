@@ -172,7 +172,6 @@ namespace MediaTag
         {
             if (folderDig_Saving.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                SavingFolder = folderDig_Saving.SelectedPath;
                 txtSavingPath.Text = folderDig_Saving.SelectedPath;
             }
         }
